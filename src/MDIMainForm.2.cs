@@ -254,7 +254,7 @@ namespace VitalPixels
                 }
 
                 if (window.ShowDialog() == DialogResult.OK)
-                    ((FCodeChild)ActiveMdiChild).txtSource.SaveToFile(window.FileName, Encoding.ASCII);
+                    ((FCodeChild)ActiveMdiChild).fctb1.SaveToFile(window.FileName, Encoding.ASCII);
             }
         }
 
@@ -413,7 +413,7 @@ namespace VitalPixels
             try
             {
                 if (ActiveMdiChild.Tag.ToString() == "Source")
-                    ((FCodeChild)ActiveMdiChild).txtErrorOuput.Visible = messagesWindowToolStripMenuItem.Checked;
+                    ((FCodeChild)ActiveMdiChild).txMessage.Visible = messagesWindowToolStripMenuItem.Checked;
 
             }
             catch { }
@@ -571,7 +571,7 @@ namespace VitalPixels
         private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (ActiveMdiChild.Tag.ToString() == "Source")
-                ((FCodeChild)ActiveMdiChild).txtSource.SelectAll();
+                ((FCodeChild)ActiveMdiChild).fctb1.SelectAll();
 
         }
 
@@ -580,7 +580,7 @@ namespace VitalPixels
 
             if (ActiveMdiChild.Tag.ToString() == "Source")
             {
-                ((FCodeChild)ActiveMdiChild).txtSource.Paste();
+                ((FCodeChild)ActiveMdiChild).fctb1.Paste();
                 return;
             }
 
@@ -595,7 +595,7 @@ namespace VitalPixels
             gImg.DrawImage(Clipboard.GetImage(), 0, 0);
             ((FImageSource)ActiveMdiChild).pbInput.Image = imgP;
             gImg.Dispose();
-            RefreshImageInfo();
+            ImageInfoRefresh();
 
 
         }
@@ -611,14 +611,14 @@ namespace VitalPixels
                 return;
             }
 
-            ((FCodeChild)ActiveMdiChild).txtSource.Copy();
+            ((FCodeChild)ActiveMdiChild).fctb1.Copy();
         }
 
      
         private void cutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (ActiveMdiChild.Tag.ToString() == "Source")
-                ((FCodeChild)ActiveMdiChild).txtSource.Cut();
+                ((FCodeChild)ActiveMdiChild).fctb1.Cut();
 
         }
 

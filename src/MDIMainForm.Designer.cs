@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Xml.Serialization;
 using VPFilter;
-using Compile;
+using VPCompile;
 using VitalPixels;
 using UpdateVP;
 using FastColoredTextBoxNS;
@@ -280,7 +280,7 @@ namespace VitalPixels
             if (ofb.ShowDialog() == DialogResult.OK)
             {
                 pbTinySource.Image = ((FImageSource)ActiveMdiChild).pbInput.Image = FilterImage.MixImage(pbTinySource.Image, Image.FromFile(ofb.FileName), mt);
-                UndoMod();
+                ImageInfoRefresh();
             }
         }
 
@@ -288,7 +288,7 @@ namespace VitalPixels
         {
             foreach (Form ocandidate in this.MdiChildren)
             {
-                if (ocandidate.Tag.ToString() == "ImageSourceForm")
+                if (ocandidate.Tag.ToString() == "CODESUBFORM")
                 {
                     ocandidate.Activate();
                     return;
@@ -302,7 +302,7 @@ namespace VitalPixels
             if (ActiveMdiChild.Tag.ToString() != "CODESUBFORM")
                 return;
             pbTinySource.Image = ((FImageSource)ActiveMdiChild).pbInput.Image = FilterImage.ChangeImageType(pbTinySource.Image, System.Drawing.Imaging.PixelFormat.Format16bppArgb1555);
-            UndoMod();
+            ImageInfoRefresh();
         }
 
         private void ConvertTo24(object sender, EventArgs e)
@@ -310,7 +310,7 @@ namespace VitalPixels
             if (ActiveMdiChild.Tag.ToString() != "CODESUBFORM")
                 return;
             pbTinySource.Image = ((FImageSource)ActiveMdiChild).pbInput.Image = FilterImage.ChangeImageType(pbTinySource.Image, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
-            UndoMod();
+            ImageInfoRefresh();
         }
 
         private void ConvertTo32(object sender, EventArgs e)
@@ -318,7 +318,7 @@ namespace VitalPixels
             if (ActiveMdiChild.Tag.ToString() != "CODESUBFORM")
                 return;
             pbTinySource.Image = ((FImageSource)ActiveMdiChild).pbInput.Image = FilterImage.ChangeImageType(pbTinySource.Image, System.Drawing.Imaging.PixelFormat.Format32bppRgb);
-            UndoMod();
+            ImageInfoRefresh();
         }
 
         private void screengrabToolStripMenuItem_Click(object sender, EventArgs e)
@@ -346,5 +346,222 @@ namespace VitalPixels
             }
             base.Dispose(disposing);
         }
+
+        private void InitializeComponent()
+        {
+            this.cc38826190d2d94b5c7d65d7e5882f62e = new System.ComponentModel.Container();
+            this.menuStrip1 = new MenuStrip();
+            this.toolStrip1 = new ToolStrip();
+            this.toolPlugIns = new ToolStrip();
+            this.statusStrip1 = new StatusStrip();
+            this.panelProperties = new Panel();
+            this.splitContainer1 = new SplitContainer();
+            this.propertyGridMain = new PropertyGrid();
+            this.pbTinySource = new PictureBox();
+            // 
+            // File
+            // 
+            this.newToolStripMenuItem = new ToolStripMenuItem("&New code", null, this.new_Click, Keys.Control | Keys.N);
+            this.openFileToolStripMenuItem = new ToolStripMenuItem("&Open...", null, this.OpenFileClick, Keys.Control | Keys.O);
+            this.openInputToolStripMenuItem = new ToolStripMenuItem("Open &input image...", null, this.OpenInputFile);
+            this.openSampleImageToolStripMenuItem = new ToolStripMenuItem("Open &sample image...", null, this.openSampleImageToolStripMenuItem_Click);
+            this.newToolStripMenuItem1 = new ToolStripMenuItem("New window");
+            this.recentFilesToolStripMenuItem = new ToolStripMenuItem("Recent files");
+            this.saveToolStripMenuItem = new ToolStripMenuItem("&Save as...", null, this.saveToolStripMenuItem_Click);
+            this.mnuImageSave = new ToolStripMenuItem("Save &image (PNG)...", null, this.mnuSaveCode_Click, Keys.Control | Keys.S);
+            this.openToolStripMenuItem = new ToolStripMenuItem("Open element properties...", null, this.openToolStripMenuItem_Click);
+            this.saveAsToolStripMenuItem = new ToolStripMenuItem("Save element properties...", null, this.saveAsToolStripMenuItem_Click);
+            this.printToolStripMenuItem = new ToolStripMenuItem("&Print...", null, this.printToolStripMenuItem_Click, Keys.Control | Keys.P);
+            this.closeToolStripMenuItem = new ToolStripMenuItem("&Close code", null, this.closeToolStripMenuItem_Click);
+            this.closeToolStripMenuItem1 = new ToolStripMenuItem("Close i&mage", null, (s, e) => MenuClose());
+            this.fileToolStripMenuItem = new ToolStripMenuItem("&File", null, this.newToolStripMenuItem, this.openFileToolStripMenuItem, this.openInputToolStripMenuItem,
+                this.openSampleImageToolStripMenuItem, this.newToolStripMenuItem1, this.recentFilesToolStripMenuItem, new ToolStripSeparator(), this.saveToolStripMenuItem,
+                this.mnuImageSave, this.openToolStripMenuItem, this.saveAsToolStripMenuItem, new ToolStripSeparator(), this.printToolStripMenuItem,
+                new ToolStripSeparator(), this.closeToolStripMenuItem, this.closeToolStripMenuItem1);
+            this.fileToolStripMenuItem.DropDown.Opening += new System.ComponentModel.CancelEventHandler(this.MDIMainForm_MouseClick);
+            // 
+            // Edit
+            // 
+            this.undoToolStripMenuItem = new ToolStripMenuItem("&Undo", null, this.undoToolStripMenuItem_Click, Keys.Control | Keys.Z);
+            this.undoTolStripMenuItem = new ToolStripMenuItem("&Redo", null, this.undoTolStripMenuItem_Click, Keys.Control | Keys.Y);
+            this.cutToolStripMenuItem = new ToolStripMenuItem("Cu&t", null, this.cutToolStripMenuItem_Click);
+            this.copyToolStripMenuItem = new ToolStripMenuItem("&Copy", null, this.copyToolStripMenuItem_Click);
+            this.pasteToolStripMenuItem = new ToolStripMenuItem("&Paste", null, this.pasteToolStripMenuItem_Click);
+            this.selectAllToolStripMenuItem = new ToolStripMenuItem("Select &all", null, this.selectAllToolStripMenuItem_Click);
+            this.findToolStripMenuItem = new ToolStripMenuItem("&Find...", null, this.findToolStripMenuItem_Click, Keys.Control | Keys.F);
+            this.goToToolStripMenuItem = new ToolStripMenuItem("&Go to line...", null, this.goToToolStripMenuItem_Click, Keys.Control | Keys.G);
+            this.clearBookmarkToolStripMenuItem = new ToolStripMenuItem("Clear &bookmarks", null, this.clearBookmarkToolStripMenuItem_Click);
+            this.editToolStripMenuItem = new ToolStripMenuItem("&Edit", null, this.undoToolStripMenuItem, this.undoTolStripMenuItem, new ToolStripSeparator(),
+                this.cutToolStripMenuItem, this.copyToolStripMenuItem, this.pasteToolStripMenuItem, this.selectAllToolStripMenuItem, new ToolStripSeparator(),
+                this.findToolStripMenuItem, this.goToToolStripMenuItem, this.clearBookmarkToolStripMenuItem);
+            // 
+            // View
+            // 
+            this.outputWindowToolStripMenuItem = new ToolStripMenuItem("&Output window") { CheckOnClick = true };
+            this.outputWindowToolStripMenuItem.CheckedChanged += new System.EventHandler(this.showOutputToolStripMenuItem_CheckedChanged);
+            this.propertiesWindowToolStripMenuItem = new ToolStripMenuItem("&Properties window") { CheckOnClick = true };
+            this.propertiesWindowToolStripMenuItem.CheckedChanged += new System.EventHandler(this.showPropertyToolStripMenuItem_CheckedChanged);
+            this.previewWindowToolStripMenuItem = new ToolStripMenuItem("Pre&view window") { CheckOnClick = true };
+            this.previewWindowToolStripMenuItem.CheckedChanged += new System.EventHandler(this.showPreviewToolStripMenuItem_CheckedChanged);
+            this.messagesWindowToolStripMenuItem = new ToolStripMenuItem("&Messages window") { CheckOnClick = true };
+            this.messagesWindowToolStripMenuItem.CheckedChanged += new System.EventHandler(this.showMessageToolStripMenuItem_CheckedChanged);
+            this.sourceWindowToolStripMenuItem = new ToolStripMenuItem("&Source window") { CheckOnClick = true };
+            this.sourceWindowToolStripMenuItem.CheckedChanged += new System.EventHandler(this.sourceWindowToolStripMenuItem_CheckedChanged);
+            this.splitVerticalToolStripMenuItem = new ToolStripMenuItem("Split &vertical") { CheckOnClick = true };
+            this.splitVerticalToolStripMenuItem.CheckedChanged += new System.EventHandler(this.splitVerticalToolStripMenuItem_CheckedChanged);
+            // The grid and ruler handlers read ActiveMdiChild, so they follow the user's click
+            // and not InitiateSettings, which runs with no child open.
+            this.showGridToolStripMenuItem = new ToolStripMenuItem("Show &grid", null, this.showGridToolStripMenuItem_CheckedChanged) { CheckOnClick = true };
+            this.showRulersToolStripMenuItem = new ToolStripMenuItem("Show &rulers", null, this.showRulersToolStripMenuItem_CheckedChanged) { CheckOnClick = true };
+            this.originalImageToolStripMenuItem = new ToolStripMenuItem("Original &image...", null, this.originalImageToolStripMenuItem_Click);
+            this.showColorLabToolStripMenuItem = new ToolStripMenuItem("Show &colour lab...", null, this.showColorLabToolStripMenuItem_Click);
+            this.viewToolStripMenuItem = new ToolStripMenuItem("&View", null, this.outputWindowToolStripMenuItem, this.propertiesWindowToolStripMenuItem,
+                this.previewWindowToolStripMenuItem, this.messagesWindowToolStripMenuItem, this.sourceWindowToolStripMenuItem, new ToolStripSeparator(),
+                this.splitVerticalToolStripMenuItem, this.showGridToolStripMenuItem, this.showRulersToolStripMenuItem, new ToolStripSeparator(),
+                this.originalImageToolStripMenuItem, this.showColorLabToolStripMenuItem);
+            // 
+            // Image
+            // 
+            this.mnuCodeEdge = new ToolStripMenuItem("Find &edges", null, this.mnuCodeEdge_Click);
+            this.mnuCodeAddNoise = new ToolStripMenuItem("Add &noise...", null, this.MnuCodeAddNoise_Click);
+            this.mnuMosiac = new ToolStripMenuItem("&Mosaic...", null, this.mnuMosiac_Click);
+            this.mnuCodeBlur = new ToolStripMenuItem("&Blur", null, this.mnuCodeBlur_Click);
+            this.mixToolStripMenuItem = new ToolStripMenuItem("Mi&x with layer");
+            foreach (string mix in new[] { "Original", "White transparent", "Black transparent", "Screen", "Multiply", "Overlay", "Colour burn", "Hue" })
+                this.mixToolStripMenuItem.DropDownItems.Add(mix + "...", null, this.mix_bkg);
+            this.convertToolStripMenuItem = new ToolStripMenuItem("&Convert to", null, new ToolStripMenuItem("16 bpp ARGB 1555", null, this.ConvertTo16555),
+                new ToolStripMenuItem("24 bpp RGB", null, this.ConvertTo24), new ToolStripMenuItem("32 bpp RGB", null, this.ConvertTo32));
+            this.screengrabToolStripMenuItem = new ToolStripMenuItem("&Screen grab...", null, this.screengrabToolStripMenuItem_Click);
+            this.mnuItem = new ToolStripMenuItem("&Image", null, this.mnuCodeEdge, this.mnuCodeAddNoise, this.mnuMosiac, this.mnuCodeBlur,
+                this.mixToolStripMenuItem, this.convertToolStripMenuItem, new ToolStripSeparator(), this.screengrabToolStripMenuItem);
+            // 
+            // Code
+            // 
+            this.mnuSaveCode = new ToolStripMenuItem("&Save code", null, this.mnuSaveCode_Click);
+            this.mnuCompileCode = new ToolStripMenuItem("&Compile", null, this.mnuCompileCode_Click, Keys.F6);
+            this.mnuTestCode = new ToolStripMenuItem("&Test", null, this.mnuTestCode_Click, Keys.F5);
+            this.mnuBuildCode = new ToolStripMenuItem("&Build plug-in...", null, this.mnuBuildCode_Click);
+            this.abortToolStripMenuItem = new ToolStripMenuItem("&Abort");
+            this.optionsToolStripMenuItem = new ToolStripMenuItem("Compiler &options...", null, this.optionsToolStripMenuItem_Click);
+            this.matlabSettingsToolStripMenuItem = new ToolStripMenuItem("&MATLAB settings...", null, this.matlabSettingsToolStripMenuItem_Click);
+            this.codeToolStripMenuItem = new ToolStripMenuItem("&Code", null, this.mnuSaveCode, this.mnuCompileCode, this.mnuTestCode, this.mnuBuildCode,
+                this.abortToolStripMenuItem, new ToolStripSeparator(), this.optionsToolStripMenuItem, this.matlabSettingsToolStripMenuItem);
+            // 
+            // Plug-ins: LoadPlugin fills this menu.
+            // 
+            this.LoadPlugInToolStripMenuItem = new ToolStripMenuItem("&Manage plug-ins...", null, this.LoadPlugInToolStripMenuItem_Click);
+            this.pluginsToolStripMenuItem = new ToolStripMenuItem("&Plug-ins");
+            this.pluginsToolStripMenuItem.DropDownOpening += (s, e) => ReloadPLugin();
+            // 
+            // Tools
+            // 
+            this.mnuToolColorLab = new ToolStripMenuItem("&Colour lab...", null, this.mnuToolColorLab_Click);
+            this.mnuAllColor = new ToolStripMenuItem("&All colours...", null, this.mnuAllColor_Click);
+            this.mnuToolChart = new ToolStripMenuItem("C&hart...", null, this.mnuToolChart_Click);
+            this.toolStripMenuItem13 = new ToolStripMenuItem("Open &element properties...", null, this.toolStripMenuItem13_Click);
+            this.plugInsToolStripMenuItem = new ToolStripMenuItem("Plug-in runs");
+            this.plugInsToolStripMenuItem1 = new ToolStripMenuItem("Plug-in tools");
+            this.settingsToolStripMenuItem = new ToolStripMenuItem("&Settings...", null, this.settingsToolStripMenuItem_Click);
+            this.toolsToolStripMenuItem = new ToolStripMenuItem("&Tools", null, this.mnuToolColorLab, this.mnuAllColor, this.mnuToolChart, new ToolStripSeparator(),
+                this.toolStripMenuItem13, this.plugInsToolStripMenuItem, this.plugInsToolStripMenuItem1, new ToolStripSeparator(), this.settingsToolStripMenuItem);
+            // 
+            // Window
+            // 
+            this.u16bbm555ToolStripMenuItem = new ToolStripMenuItem("Activate &image", null, this.u16bbm555ToolStripMenuItem_Click);
+            this.closeAllToolStripMenuItem1 = new ToolStripMenuItem("&Close all code windows", null, this.closeAllToolStripMenuItem1_Click);
+            this.windowToolStripMenuItem = new ToolStripMenuItem("&Window", null, this.u16bbm555ToolStripMenuItem, this.closeAllToolStripMenuItem1);
+            // 
+            // Help
+            // 
+            this.aboutToolStripMenuItem = new ToolStripMenuItem("&About...", null, this.aboutToolStripMenuItem_Click);
+            this.aboutToolStripMenuItem2 = new ToolStripMenuItem("&Splash", null, this.aboutToolStripMenuItem2_Click);
+            this.toolStripMenuItem15a = new ToolStripMenuItem("Check for &updates...", null, this.toolStripMenuItem15a_Click);
+            this.yourCommentsToolStripMenuItem = new ToolStripMenuItem("Your &comments...", null, this.yourCommentsToolStripMenuItem_Click);
+            this.newPluginFrameworkToolStripMenuItem = new ToolStripMenuItem("&Plug-in framework FAQ...", null, this.newPluginFrameworkToolStripMenuItem_Click);
+            this.donationToolStripMenuItem = new ToolStripMenuItem("&Donation...", null, this.donationToolStripMenuItem_Click);
+            this.helpToolStripMenuItem = new ToolStripMenuItem("&Help", null, this.aboutToolStripMenuItem, this.aboutToolStripMenuItem2, this.toolStripMenuItem15a,
+                this.yourCommentsToolStripMenuItem, this.newPluginFrameworkToolStripMenuItem, this.donationToolStripMenuItem);
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.fileToolStripMenuItem, this.editToolStripMenuItem, this.viewToolStripMenuItem,
+                this.mnuItem, this.codeToolStripMenuItem, this.pluginsToolStripMenuItem, this.toolsToolStripMenuItem, this.windowToolStripMenuItem, this.helpToolStripMenuItem });
+            this.menuStrip1.MdiWindowListItem = this.windowToolStripMenuItem;
+            // 
+            // toolStrip1
+            // 
+            this.toolOpen = new ToolStripButton("Open");
+            this.toolSave = new ToolStripButton("Save");
+            this.toolStripButton4 = new ToolStripButton("Reopen", null, this.toolStripButton4_Click);
+            this.saveAsToolStripButton = new ToolStripButton("Save element", null, this.saveAsToolStripButton_Click);
+            this.toolCompile = new ToolStripDropDownButton("Compile");
+            this.toolPreview = new ToolStripDropDownButton("Preview");
+            this.toolAbort = new ToolStripDropDownButton("Abort");
+            this.toolNo_Preview = new ToolStripButton("No preview");
+            this.toolPlugins = new ToolStripButton("Plug-ins", null, this.toolPlugins_Click);
+            this.toolStrip1.Items.AddRange(new ToolStripItem[] { this.toolOpen, this.toolSave, this.toolStripButton4, this.saveAsToolStripButton, new ToolStripSeparator(),
+                this.toolCompile, this.toolPreview, this.toolAbort, this.toolNo_Preview, new ToolStripSeparator(), this.toolPlugins });
+            // 
+            // panelProperties: the property grid over the preview, docked right.
+            // 
+            this.propertyGridMain.Dock = DockStyle.Fill;
+            this.propertyGridMain.PropertyValueChanged += new PropertyValueChangedEventHandler(this.propertyGridMain_PropertyValueChanged);
+            this.pbTinySource.Dock = DockStyle.Fill;
+            this.pbTinySource.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pbTinySource.MouseDoubleClick += new MouseEventHandler(this.pbTinySource_MouseDoubleClick);
+            this.splitContainer1.Dock = DockStyle.Fill;
+            this.splitContainer1.Orientation = Orientation.Horizontal;
+            this.splitContainer1.Panel1.Controls.Add(this.propertyGridMain);
+            this.splitContainer1.Panel2.Controls.Add(this.pbTinySource);
+            this.splitContainer1.SplitterDistance = 300;
+            this.panelProperties.Controls.Add(this.splitContainer1);
+            this.panelProperties.Dock = DockStyle.Right;
+            this.panelProperties.Width = 280;
+            // 
+            // MDIMainForm
+            // 
+            this.ClientSize = new Size(1100, 750);
+            this.Controls.Add(this.panelProperties);
+            this.Controls.Add(this.toolPlugIns);
+            this.Controls.Add(this.toolStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.Controls.Add(this.statusStrip1);
+            this.IsMdiContainer = true;
+            this.MainMenuStrip = this.menuStrip1;
+            this.Text = "VitalPixels";
+            this.Load += new System.EventHandler(this.MDIMainForm_Load);
+            this.FormClosing += new FormClosingEventHandler(this.MDIMainForm_FormClosing);
+            this.MdiChildActivate += (s, e) => this.ce64c31a9d9046ecab3df0ca9caa96ca8 = ActiveMdiChild as FCodeChild;
+        }
+
+        private System.ComponentModel.IContainer cc38826190d2d94b5c7d65d7e5882f62e;
+        private FFind ca170a96e4ddf2e6a9e8835c5eb439521;
+        private Form ce64c31a9d9046ecab3df0ca9caa96ca8;
+        private MenuStrip menuStrip1;
+        private ToolStrip toolStrip1, toolPlugIns;
+        private StatusStrip statusStrip1;
+        private Panel panelProperties;
+        private SplitContainer splitContainer1;
+        private PropertyGrid propertyGridMain;
+        private PictureBox pbTinySource;
+        private ToolStripMenuItem fileToolStripMenuItem, newToolStripMenuItem, openFileToolStripMenuItem, openInputToolStripMenuItem, openSampleImageToolStripMenuItem,
+            newToolStripMenuItem1, recentFilesToolStripMenuItem, saveToolStripMenuItem, mnuImageSave, openToolStripMenuItem, saveAsToolStripMenuItem,
+            printToolStripMenuItem, closeToolStripMenuItem, closeToolStripMenuItem1;
+        private ToolStripMenuItem editToolStripMenuItem, undoToolStripMenuItem, undoTolStripMenuItem, cutToolStripMenuItem, copyToolStripMenuItem,
+            pasteToolStripMenuItem, selectAllToolStripMenuItem, findToolStripMenuItem, goToToolStripMenuItem, clearBookmarkToolStripMenuItem;
+        private ToolStripMenuItem viewToolStripMenuItem, outputWindowToolStripMenuItem, propertiesWindowToolStripMenuItem, previewWindowToolStripMenuItem,
+            messagesWindowToolStripMenuItem, sourceWindowToolStripMenuItem, splitVerticalToolStripMenuItem, showGridToolStripMenuItem,
+            showRulersToolStripMenuItem, originalImageToolStripMenuItem, showColorLabToolStripMenuItem;
+        private ToolStripMenuItem mnuItem, mnuCodeEdge, mnuCodeAddNoise, mnuMosiac, mnuCodeBlur, mixToolStripMenuItem, convertToolStripMenuItem, screengrabToolStripMenuItem;
+        private ToolStripMenuItem codeToolStripMenuItem, mnuSaveCode, mnuCompileCode, mnuTestCode, mnuBuildCode, abortToolStripMenuItem,
+            optionsToolStripMenuItem, matlabSettingsToolStripMenuItem;
+        private ToolStripMenuItem pluginsToolStripMenuItem, LoadPlugInToolStripMenuItem;
+        private ToolStripMenuItem toolsToolStripMenuItem, mnuToolColorLab, mnuAllColor, mnuToolChart, toolStripMenuItem13, plugInsToolStripMenuItem,
+            plugInsToolStripMenuItem1, settingsToolStripMenuItem;
+        private ToolStripMenuItem windowToolStripMenuItem, u16bbm555ToolStripMenuItem, closeAllToolStripMenuItem1;
+        private ToolStripMenuItem helpToolStripMenuItem, aboutToolStripMenuItem, aboutToolStripMenuItem2, toolStripMenuItem15a, yourCommentsToolStripMenuItem,
+            newPluginFrameworkToolStripMenuItem, donationToolStripMenuItem;
+        private ToolStripButton toolOpen, toolSave, toolStripButton4, saveAsToolStripButton, toolNo_Preview, toolPlugins;
+        private ToolStripDropDownButton toolCompile, toolPreview, toolAbort;
     }
 }

@@ -138,7 +138,7 @@ namespace VitalPixels
             // being compiled.
             mnuSaveCode_Click(sender, e);
             ((FCodeChild)ActiveMdiChild).SetMessage(Res.GetString(Res.Compiling), System.Drawing.Color.Black, true);
-            StringBuilder sb = new StringBuilder(((FCodeChild)ActiveMdiChild).scriptCode.Text);
+            StringBuilder sb = new StringBuilder(((FCodeChild)ActiveMdiChild).fctb1.Text);
             StringBuilder ss = new StringBuilder();
             Compiler cp = new Compiler(sb, Properties.Settings.Default.MatLabImportFile);
             StringBuilder sz = new StringBuilder();
@@ -196,7 +196,7 @@ namespace VitalPixels
                 {
                     return;
                 }
-                StringBuilder sb = new StringBuilder(((FCodeChild)ActiveMdiChild).scriptCode.Text);
+                StringBuilder sb = new StringBuilder(((FCodeChild)ActiveMdiChild).fctb1.Text);
                 cp = new Compiler(sb, Properties.Settings.Default.MatLabImportFile);
                 ((FCodeChild)ActiveMdiChild).SetMessage(string.Empty, new System.Drawing.Color(), true);
             }
@@ -264,7 +264,7 @@ namespace VitalPixels
             // The code is saved first so the plug-in is built from the stored file.
             mnuSaveCode_Click(sender, e);
             StringBuilder sb = new StringBuilder();
-            sb.Append(((FCodeChild)ActiveMdiChild).scriptCode.Text);
+            sb.Append(((FCodeChild)ActiveMdiChild).fctb1.Text);
             string sPath = ((FCodeChild)ActiveMdiChild).CodeFilePath;
             Compiler cp = new Compiler(sb, Properties.Settings.Default.MatLabImportFile);
             FBuildPlugin fbp = new FBuildPlugin(sPath);
@@ -403,6 +403,98 @@ namespace VitalPixels
                     OpenFile(strSamplePath, true);
                     propertyGridMain.Refresh();
                 }
+        }
+        private string strSamplePath = Path.Combine(Application.StartupPath, "Images", "sample.png");
+
+        public MDIMainForm()
+        {
+            InitializeComponent();
+            InitiateSettings();
+        }
+        /// <summary>
+        /// Opens an image into a new image window, or a code file (by its extension) into a new
+        /// code window. A file that does not exist opens nothing.
+        /// </summary>
+        public void OpenFile(string fileName, bool remember)
+        {
+            if (!File.Exists(fileName)) return;
+            string ext = Path.GetExtension(fileName).ToLower();
+            if (ext == ".cs" || ext == ".txt")
+                ShowChild(new FCodeChild(fileName));
+            else
+            {
+                FImageSource source = new FImageSource(fileName, this);
+                ShowChild(source);
+                source.SetupRulers();
+                pbTinySource.Image = source.pbInput.Image;
+                propertyGridMain.SelectedObject = source.displayImages;
+                ReloadPLugin();
+            }
+            if (remember)
+            {
+                Properties.Settings.Default.LastFile = fileName;
+                Properties.Settings.Default.Save();
+            }
+        }
+        // A new child takes the place of the welcome screen.
+        private void ShowChild(Form child)
+        {
+            foreach (Form welcome in MdiChildren.OfType<FWelcomeForm>()) welcome.Close();
+            child.MdiParent = this;
+            child.Show();
+        }
+        public void OpenFileClick(object sender, EventArgs e)
+        {
+            OpenFileDialog openDialog = new OpenFileDialog();
+            openDialog.Filter = FilterConstant.ImageFiles + "|" + FilterConstant.CompileCodePlugIn;
+            if (openDialog.ShowDialog() == DialogResult.OK)
+            {
+                OpenFile(openDialog.FileName, true);
+                propertyGridMain.Refresh();
+            }
+        }
+        public void new_Click(object sender, EventArgs e)
+        {
+            ShowChild(new FCodeChild(null));
+        }
+        /// <summary>
+        /// After every change of an image, the active image window and the grid show its new
+        /// figures.
+        /// </summary>
+        public void ImageInfoRefresh()
+        {
+            if (ActiveMdiChild is FImageSource source) source.SetInfo();
+            propertyGridMain.Refresh();
+        }
+        private void MenuClose()
+        {
+            foreach (Form child in MdiChildren.OfType<FImageSource>()) child.Close();
+            pbTinySource.Image = null;
+            propertyGridMain.SelectedObject = null;
+            ReloadPLugin();
+        }
+        private void DropDownMenuDisable()
+        {
+            mnuImageSave.Enabled = false;
+            foreach (ToolStripItem ts in mnuItem.DropDownItems) ts.Enabled = false;
+        }
+        // Plug-in entries (the items that carry a Tag) run only when an image is loaded.
+        private void ReloadPLugin()
+        {
+            foreach (ToolStripItem item in pluginsToolStripMenuItem.DropDownItems)
+                if (item.Tag != null) item.Enabled = pbTinySource.Image != null;
+        }
+        private void pluginsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            pluginsToolStripMenuItem.ShowDropDown();
+        }
+        private void printToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (!(ActiveMdiChild is FImageSource)) return;
+            PrintPreviewDialog preview = new PrintPreviewDialog();
+            preview.Document = new PrintDocument();
+            preview.Document.PrintPage += new PrintPageEventHandler(pd_PrintPage);
+            preview.ShowDialog();
         }
         #endregion
     }

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace VitalPixels
+{
+    public class FDonate : Form
+    {
+        public FDonate() { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace VitalPixels
+{
+    public class FMatlabSettings : Form
+    {
+        public FMatlabSettings() { throw new NotImplementedException(); }
+    }
+}
