@@ -60,11 +60,14 @@ namespace VitalPixels
         }
 
         /// <summary>
-        /// Both pictures show at full size beside the rulers; the panels scroll.
+        /// Both pictures show at full size beside the rulers; the panels scroll. Each picture is
+        /// a pixel larger than its image: libgdiplus paints a 24 bpp image into a box of its own
+        /// size (AutoSize) not at all.
         /// </summary>
         public void ImagePictureSizeMode()
         {
-            pbInput.SizeMode = pbOutput.SizeMode = PictureBoxSizeMode.AutoSize;
+            foreach (PictureBox pb in new[] { pbInput, pbOutput })
+                if (pb.Image != null) pb.Size = pb.Image.Size + new Size(1, 1);
             panelInput.Invalidate();
             panelOutput.Invalidate();
         }

@@ -13,7 +13,7 @@ namespace VitalPixels
             AutoScroll = true;
             ClientSize = new Size(800, 600);
             Text = image.Width + " x " + image.Height;
-            Controls.Add(new PictureBox { Image = image, SizeMode = PictureBoxSizeMode.AutoSize });
+            Controls.Add(new PictureBox { Image = image, Size = image.Size + new Size(1, 1) });
         }
     }
 }

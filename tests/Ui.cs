@@ -1,4 +1,8 @@
 using System.Reflection;
+using Xunit;
+
+// The windows, libgdiplus and the settings file are shared: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace VitalPixels.Tests
 {
