@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using VPFilter;
 using Xunit;
 
-// These tests share the settings and windows: one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace VitalPixels.Tests
 {
     public class ColourAndDialogTests

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using Xunit;
 using static VPFilter.FilterImage;
 
-// Tests that open the main window save its settings to one file, so none may run in parallel.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace VitalPixels.Tests
 {
     public class FilterTests

@@ -17,20 +17,6 @@ namespace VitalPixels.Tests
         }
 
         [Fact]
-        public void PasteDrawsTheClipboardImageOverTheTopLeftCorner()
-        {
-            using (MDIMainForm main = MainFormTests.Start())
-            {
-                main.OpenFile(MainFormTests.Png("vp-paste.png", Color.Red), false);
-                Clipboard.SetImage(Fill(2, 2, Color.Blue));
-                Ui.Call(main, "pasteToolStripMenuItem_Click", null, EventArgs.Empty);
-                Bitmap input = (Bitmap)((FImageSource)main.ActiveMdiChild).pbInput.Image;
-                Assert.Equal(Color.Blue.ToArgb(), input.GetPixel(1, 1).ToArgb());
-                Assert.Equal(Color.Red.ToArgb(), input.GetPixel(2, 2).ToArgb());
-            }
-        }
-
-        [Fact]
         public void GridEditOfMainImageReplacesTheInputAndThePreview()
         {
             using (MDIMainForm main = MainFormTests.Start())

@@ -9,6 +9,13 @@ namespace VitalPixels.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        // Mono saves a setting that was not read in this run as empty; reading each keeps it.
+        public override void Save()
+        {
+            foreach (SettingsProperty p in Properties) this[p.Name] = this[p.Name];
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("True")]
         public bool StartupReopen { get { return (bool)this["StartupReopen"]; } set { this["StartupReopen"] = value; } }
 
