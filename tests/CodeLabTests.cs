@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using VPCompile;
@@ -44,11 +45,19 @@ namespace VitalPixels.Tests
         }
 
         [Fact]
-        public void APluginIsBuiltAsADllAndRunWithItsParameters()
+        public void APluginIsBuiltListedInTheMenuAndRunWithItsParameters()
         {
-            string plugin = Path.Combine(Temp, "vp-cl-plugin");
+            // Where mnuBuildCode_Click puts it: the Plug-Ins folder beside the program.
+            string plugin = Application.StartupPath + "\\Plug-Ins\\vp-cl-plugin";
             Assert.False(Compile("return new Bitmap(int.Parse(parameters), 1);", plugin, out string msg), msg);
-            Assert.True(File.Exists(plugin + ".dll"));
+            using (MDIMainForm main = MainFormTests.Start())
+            {
+                ToolStripItem entry = Ui.Get<ToolStripMenuItem>(main, "pluginsToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(i => "vp-cl-plugin".Equals(i.Tag));
+                Assert.Equal("T", entry.Text);
+                Assert.False(entry.Enabled);
+                main.OpenFile(MainFormTests.Png("vp-cl-plugin.png", Color.Red), false);
+                Assert.True(entry.Enabled);
+            }
             string error = null;
             Assert.Equal(3, new Compiler().RunCodePlugin(plugin, new Bitmap(1, 1), "3", ref error).Width);
             Assert.Equal("", error);
@@ -57,6 +66,7 @@ namespace VitalPixels.Tests
             Assert.False(Compile("throw new Exception(\"broken plug-in\");", plugin, out msg), msg);
             Assert.Null(new Compiler().RunCodePlugin(plugin, new Bitmap(1, 1), "", ref error));
             Assert.Equal("broken plug-in", error);
+            File.Delete(Path.Combine(Application.StartupPath, "Plug-Ins", "vp-cl-plugin.dll"));
         }
 
         [Fact]
