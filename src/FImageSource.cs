@@ -86,8 +86,8 @@ namespace VitalPixels
         // Ticks every 10 pixels, longer every 50 with the position, from the picture's corner.
         private void PaintRulers(object sender, PaintEventArgs e)
         {
-            if (!Settings.Default.ShowRulers) return;
             PictureBox pb = (PictureBox)((Panel)sender).Controls[0];
+            if (!Settings.Default.ShowRulers || pb.Image == null) return;
             for (int i = 0; i <= Math.Max(pb.Width, pb.Height); i += 10)
             {
                 int length = i % 50 == 0 ? Ruler / 2 : Ruler / 4;
@@ -99,8 +99,8 @@ namespace VitalPixels
 
         private void PaintGrid(object sender, PaintEventArgs e)
         {
-            if (!Settings.Default.ShowGrid) return;
             PictureBox pb = (PictureBox)sender;
+            if (!Settings.Default.ShowGrid || pb.Image == null) return;
             for (int i = 0; i < Math.Max(pb.Width, pb.Height); i += 16)
             {
                 e.Graphics.DrawLine(Pens.LightGray, i, 0, i, pb.Height);

@@ -31,7 +31,9 @@ namespace VitalPoints
                 File.Delete(Path.Combine(folder, list.SelectedItem + ".ico"));
                 FillList();
             };
-            Controls.AddRange(new Control[] { list, add, remove });
+            Button close = new Button { Text = "Close", Dock = DockStyle.Bottom, DialogResult = DialogResult.Cancel };
+            Controls.AddRange(new Control[] { list, add, remove, close });
+            CancelButton = close;
             Text = "Plug-ins";
             FillList();
         }

@@ -361,17 +361,17 @@ namespace VitalPixels
             // 
             // File
             // 
-            this.newToolStripMenuItem = new ToolStripMenuItem("&New code", null, this.new_Click, Keys.Control | Keys.N);
-            this.openFileToolStripMenuItem = new ToolStripMenuItem("&Open...", null, this.OpenFileClick, Keys.Control | Keys.O);
+            this.newToolStripMenuItem = new ToolStripMenuItem("&New code", null, this.new_Click);
+            this.openFileToolStripMenuItem = new ToolStripMenuItem("&Open...", null, this.OpenFileClick);
             this.openInputToolStripMenuItem = new ToolStripMenuItem("Open &input image...", null, this.OpenInputFile);
             this.openSampleImageToolStripMenuItem = new ToolStripMenuItem("Open &sample image...", null, this.openSampleImageToolStripMenuItem_Click);
             this.newToolStripMenuItem1 = new ToolStripMenuItem("New window");
             this.recentFilesToolStripMenuItem = new ToolStripMenuItem("Recent files");
             this.saveToolStripMenuItem = new ToolStripMenuItem("&Save as...", null, this.saveToolStripMenuItem_Click);
-            this.mnuImageSave = new ToolStripMenuItem("Save &image (PNG)...", null, this.mnuSaveCode_Click, Keys.Control | Keys.S);
+            this.mnuImageSave = new ToolStripMenuItem("Save &image (PNG)...", null, this.mnuSaveCode_Click);
             this.openToolStripMenuItem = new ToolStripMenuItem("Open element properties...", null, this.openToolStripMenuItem_Click);
             this.saveAsToolStripMenuItem = new ToolStripMenuItem("Save element properties...", null, this.saveAsToolStripMenuItem_Click);
-            this.printToolStripMenuItem = new ToolStripMenuItem("&Print...", null, this.printToolStripMenuItem_Click, Keys.Control | Keys.P);
+            this.printToolStripMenuItem = new ToolStripMenuItem("&Print...", null, this.printToolStripMenuItem_Click);
             this.closeToolStripMenuItem = new ToolStripMenuItem("&Close code", null, this.closeToolStripMenuItem_Click);
             this.closeToolStripMenuItem1 = new ToolStripMenuItem("Close i&mage", null, (s, e) => MenuClose());
             this.fileToolStripMenuItem = new ToolStripMenuItem("&File", null, this.newToolStripMenuItem, this.openFileToolStripMenuItem, this.openInputToolStripMenuItem,
@@ -382,14 +382,14 @@ namespace VitalPixels
             // 
             // Edit
             // 
-            this.undoToolStripMenuItem = new ToolStripMenuItem("&Undo", null, this.undoToolStripMenuItem_Click, Keys.Control | Keys.Z);
-            this.undoTolStripMenuItem = new ToolStripMenuItem("&Redo", null, this.undoTolStripMenuItem_Click, Keys.Control | Keys.Y);
+            this.undoToolStripMenuItem = new ToolStripMenuItem("&Undo", null, this.undoToolStripMenuItem_Click);
+            this.undoTolStripMenuItem = new ToolStripMenuItem("&Redo", null, this.undoTolStripMenuItem_Click);
             this.cutToolStripMenuItem = new ToolStripMenuItem("Cu&t", null, this.cutToolStripMenuItem_Click);
             this.copyToolStripMenuItem = new ToolStripMenuItem("&Copy", null, this.copyToolStripMenuItem_Click);
             this.pasteToolStripMenuItem = new ToolStripMenuItem("&Paste", null, this.pasteToolStripMenuItem_Click);
             this.selectAllToolStripMenuItem = new ToolStripMenuItem("Select &all", null, this.selectAllToolStripMenuItem_Click);
-            this.findToolStripMenuItem = new ToolStripMenuItem("&Find...", null, this.findToolStripMenuItem_Click, Keys.Control | Keys.F);
-            this.goToToolStripMenuItem = new ToolStripMenuItem("&Go to line...", null, this.goToToolStripMenuItem_Click, Keys.Control | Keys.G);
+            this.findToolStripMenuItem = new ToolStripMenuItem("&Find...", null, this.findToolStripMenuItem_Click);
+            this.goToToolStripMenuItem = new ToolStripMenuItem("&Go to line...", null, this.goToToolStripMenuItem_Click);
             this.clearBookmarkToolStripMenuItem = new ToolStripMenuItem("Clear &bookmarks", null, this.clearBookmarkToolStripMenuItem_Click);
             this.editToolStripMenuItem = new ToolStripMenuItem("&Edit", null, this.undoToolStripMenuItem, this.undoTolStripMenuItem, new ToolStripSeparator(),
                 this.cutToolStripMenuItem, this.copyToolStripMenuItem, this.pasteToolStripMenuItem, this.selectAllToolStripMenuItem, new ToolStripSeparator(),
@@ -438,8 +438,8 @@ namespace VitalPixels
             // Code
             // 
             this.mnuSaveCode = new ToolStripMenuItem("&Save code", null, this.mnuSaveCode_Click);
-            this.mnuCompileCode = new ToolStripMenuItem("&Compile", null, this.mnuCompileCode_Click, Keys.F6);
-            this.mnuTestCode = new ToolStripMenuItem("&Test", null, this.mnuTestCode_Click, Keys.F5);
+            this.mnuCompileCode = new ToolStripMenuItem("&Compile", null, this.mnuCompileCode_Click);
+            this.mnuTestCode = new ToolStripMenuItem("&Test", null, this.mnuTestCode_Click);
             this.mnuBuildCode = new ToolStripMenuItem("&Build plug-in...", null, this.mnuBuildCode_Click);
             this.abortToolStripMenuItem = new ToolStripMenuItem("&Abort");
             this.optionsToolStripMenuItem = new ToolStripMenuItem("Compiler &options...", null, this.optionsToolStripMenuItem_Click);
