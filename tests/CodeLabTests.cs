@@ -72,13 +72,11 @@ namespace VitalPixels.Tests
         [Fact]
         public void TestCodeShowsTheOutputAndPutsTheProgramsFigureInTheGrid()
         {
-            string image = Path.Combine(Temp, "vp-cl-in.png"), code = Path.Combine(Temp, "vp-cl-code.txt");
-            new Bitmap(4, 3).Save(image);
+            string code = Path.Combine(Temp, "vp-cl-code.txt");
             File.WriteAllText(code, "result = \"Edges=42\";\nreturn new Bitmap(input);");
-            using (MDIMainForm main = new MDIMainForm())
+            using (MDIMainForm main = MainFormTests.Start())
             {
-                main.Show();
-                main.OpenFile(image, false);
+                main.OpenFile(MainFormTests.Png("vp-cl-in.png", Color.Red), false);
                 FCodeChild child = new FCodeChild(code);
                 Ui.Call(main, "ShowChild", child);
                 child.Activate();

@@ -81,9 +81,8 @@ namespace VitalPixels.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "vp-dot.png");
             Dot().Save(file);
-            using (MDIMainForm main = new MDIMainForm())
+            using (MDIMainForm main = MainFormTests.Start())
             {
-                main.Show();
                 main.OpenFile(file, false);
                 Ui.Call(main, "mnuCodeBlur_Click", null, EventArgs.Empty);
                 Ui.Call(main, "ConvertTo24", null, EventArgs.Empty);
