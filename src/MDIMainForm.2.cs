@@ -125,7 +125,7 @@ namespace VitalPixels
                     pluginMenu.Click += new EventHandler(plugin_LoadPlugin);
 
 
-                    if (fileinfo.FileDescription.Trim().Length > 0)
+                    if ((fileinfo.FileDescription ?? "").Trim().Length > 0)
                         pluginMenu.Text = fileinfo.FileDescription;
                     else
                         pluginMenu.Text = fileinfo.InternalName;
@@ -138,6 +138,7 @@ namespace VitalPixels
                     pluginsToolStripMenuItem.DropDownItems.Add(pluginMenu);
 
                     ToolStripItem toolPlugInItem = toolPlugIns.Items.Add(ico.ToBitmap());
+                    ico.Dispose();
 
                     toolPlugInItem.Text = fileinfo.FileDescription ;
 
@@ -163,7 +164,7 @@ namespace VitalPixels
         {
             // Plug-ins run only against image windows, because source windows hold code rather
             // than an image.
-            if (ActiveMdiChild.Tag.ToString() == "Source")return;
+            if (!(ActiveMdiChild is FImageSource)) return;
 
             String pluginLocation = Application.StartupPath + "\\Plug-Ins\\";
 
@@ -231,16 +232,16 @@ namespace VitalPixels
 
             // Image windows save the current input image. Source windows save the editor text as
             // ASCII.
-            if (ActiveMdiChild.Tag.ToString() != "Source")
+            if (ActiveMdiChild is FImageSource)
             {
                 window.Filter = FilterConstant.ImageFiles;
 
                 if (window.ShowDialog() == DialogResult.OK)
-                    ((FImageSource)ActiveMdiChild).pbInput.Image.Save(window.FileName);
+                    ((FImageSource)ActiveMdiChild).pbInput.Image.Save(window.FileName, FilterImage.FormatOf(window.FileName));
 
             }
 
-            else
+            else if (ActiveMdiChild is FCodeChild)
             {
                 window.Filter = FilterConstant.CompileCodePlugIn;
 
@@ -531,9 +532,9 @@ namespace VitalPixels
             Properties.Settings.Default.ShowGrid = showGridToolStripMenuItem.Checked;
             Properties.Settings.Default.Save();
 
-            // Grid and ruler settings are saved even when a source window is active. Only the
+            // Grid and ruler settings are saved even when no image window is active. Only the
             // repaint is skipped.
-            if (ActiveMdiChild.Tag.ToString() == "Source") return;
+            if (!(ActiveMdiChild is FImageSource)) return;
 
             ((FImageSource)ActiveMdiChild).pbInput.Refresh();
             ((FImageSource)ActiveMdiChild).pbOutput.Refresh();
@@ -544,7 +545,7 @@ namespace VitalPixels
             Properties.Settings.Default.ShowRulers = showRulersToolStripMenuItem.Checked;
             Properties.Settings.Default.Save();
 
-            if (ActiveMdiChild.Tag.ToString() == "Source") return;
+            if (!(ActiveMdiChild is FImageSource)) return;
 
             ((FImageSource)ActiveMdiChild).panelInput.Refresh();
             ((FImageSource)ActiveMdiChild).panelOutput.Refresh();
@@ -570,7 +571,7 @@ namespace VitalPixels
 
         private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() == "Source")
+            if (ActiveMdiChild is FCodeChild)
                 ((FCodeChild)ActiveMdiChild).fctb1.SelectAll();
 
         }
@@ -578,14 +579,14 @@ namespace VitalPixels
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            if (ActiveMdiChild.Tag.ToString() == "Source")
+            if (ActiveMdiChild is FCodeChild)
             {
                 ((FCodeChild)ActiveMdiChild).fctb1.Paste();
                 return;
             }
 
-            // With no image on the clipboard, pasting into an image window does nothing.
-            if (Clipboard.GetImage() == null) return; 
+            // With no image window or no image on the clipboard, pasting does nothing.
+            if (!(ActiveMdiChild is FImageSource) || Clipboard.GetImage() == null) return; 
 
             Image imgP = ((FImageSource)ActiveMdiChild).pbInput.Image;
             // The clipboard image is drawn at the top-left corner onto the existing input bitmap
@@ -602,7 +603,7 @@ namespace VitalPixels
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() != "Source")
+            if (ActiveMdiChild is FImageSource)
             {
                 Image imgCpy = ((FImageSource)ActiveMdiChild).pbInput.Image;
                 Clipboard.SetImage(imgCpy);
@@ -611,13 +612,13 @@ namespace VitalPixels
                 return;
             }
 
-            ((FCodeChild)ActiveMdiChild).fctb1.Copy();
+            if (ActiveMdiChild is FCodeChild) ((FCodeChild)ActiveMdiChild).fctb1.Copy();
         }
 
      
         private void cutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() == "Source")
+            if (ActiveMdiChild is FCodeChild)
                 ((FCodeChild)ActiveMdiChild).fctb1.Cut();
 
         }

@@ -19,7 +19,7 @@ namespace VitalPixels
 
         private void undoTolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() != "CODESUBFORM")
+            if (ActiveMdiChild is FCodeChild)
             {
                 ((FCodeChild)ActiveMdiChild).fctb1.Redo();
             }
@@ -27,7 +27,7 @@ namespace VitalPixels
 
         private void undoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() != "CODESUBFORM")
+            if (ActiveMdiChild is FCodeChild)
             {
                 ((FCodeChild)ActiveMdiChild).fctb1.Undo();
             }
@@ -35,7 +35,7 @@ namespace VitalPixels
 
         private void findToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() == "CODESUBFORM") return;
+            if (!(ActiveMdiChild is FCodeChild)) return;
             string s = ((FCodeChild)ActiveMdiChild).fctb1.SelectedText;
             if (ca170a96e4ddf2e6a9e8835c5eb439521 == null)
                 ca170a96e4ddf2e6a9e8835c5eb439521 = new FFind((FCodeChild)ActiveMdiChild, s);
@@ -46,7 +46,7 @@ namespace VitalPixels
 
         private void goToToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() != "CODESUBFORM")
+            if (ActiveMdiChild is FCodeChild)
             {
                 ((FCodeChild)ActiveMdiChild).fctb1.ShowGoToDialog();
             }
@@ -59,7 +59,7 @@ namespace VitalPixels
 
         private void clearBookmarkToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() == "CODESUBFORM") return;
+            if (!(ActiveMdiChild is FCodeChild)) return;
             for (int i = 0; i < ((FCodeChild)ActiveMdiChild).fctb1.LinesCount; i++)
             {
                 ((FCodeChild)ActiveMdiChild).fctb1.UnbookmarkLine(i);
@@ -83,7 +83,7 @@ namespace VitalPixels
             int i = 0;
             foreach (Form child in MdiChildren)
             {
-                if ((child.Tag.ToString() != "CODESUBFORM") && (child.Tag.ToString() != "ImageSourceForm"))
+                if (child is FCodeChild)
                 {
                     ((FCodeChild)child).closeToolStripMenuItem_Click(sender, e);
                     i++;
@@ -148,7 +148,7 @@ namespace VitalPixels
                     }
                     else
                     {
-                        sFileContents = sFileContents + Environment.NewLine + "% [" + pName + "] = " + sVal + ";" + pName + "] = ";
+                        sFileContents = sFileContents + Environment.NewLine + "% [" + pName + "] = " + sVal + ";";
                     }
                 }
                 sFileContents = sFileContents + Environment.NewLine + "% #END OF PARAMETER";
@@ -193,33 +193,25 @@ namespace VitalPixels
             PropertyInfo[] propInfos = objType.GetProperties();
             
             
+            // Each property takes the value of its "% [name] = value;" line, as SaveAsCE writes it.
+            // A newline is appended above, so one ends every line.
             foreach (PropertyInfo propInfo in propInfos)
             {
-                string pName = "";
-                string sVal;
+                string sKey = "% [" + propInfo.Name + "] = ";
+                int iStart = sFileContents.IndexOf(sKey);
+                if (iStart < 0 || !propInfo.CanWrite) continue;
+                iStart += sKey.Length;
+                string sVal = sFileContents.Substring(iStart, sFileContents.IndexOf('\n', iStart) - iStart).TrimEnd('\r', ';');
                 try
                 {
-                    pName = propInfo.Name;
-                    sVal = propInfo.GetValue(ppsELEMENT).ToString();
+                    if (sVal != "null") propInfo.SetValue(ppsELEMENT, System.ComponentModel.TypeDescriptor.GetConverter(propInfo.PropertyType).ConvertFromString(sVal));
                 }
                 catch
                 {
-                    sVal = "null";
-                }
-                if (pName.ToUpper() == "xunits".ToUpper())
-                {
-                    sFileContents = sFileContents + Environment.NewLine + "";
-                    sFileContents = sFileContents + Environment.NewLine + "% [" + pName + "] = " + sVal + ";";
-                }
-                else
-                {
-                    sFileContents = sFileContents + Environment.NewLine + "% [" + pName + "] = " + sVal + ";" + pName + "] = ";
                 }
             }
-            sFileContents = sFileContents + Environment.NewLine + "% #END OF PARAMETER";
-            sFileContents = sFileContents + Environment.NewLine + "% #END OF FILE";
-            File.WriteAllText(sfd.FileName, sFileContents);
-            DialogResult r = MessageBox.Show("File written to disk.", "Parameters saved", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            propertyGridMain.Refresh();
+            DialogResult r = MessageBox.Show("File read from disk.", "Parameters loaded", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             return;
         }
@@ -279,7 +271,8 @@ namespace VitalPixels
             ofb.Title = "Select Layer";
             if (ofb.ShowDialog() == DialogResult.OK)
             {
-                pbTinySource.Image = ((FImageSource)ActiveMdiChild).pbInput.Image = FilterImage.MixImage(pbTinySource.Image, Image.FromFile(ofb.FileName), mt);
+                using (Image layer = Image.FromFile(ofb.FileName))
+                    pbTinySource.Image = ((FImageSource)ActiveMdiChild).pbInput.Image = FilterImage.MixImage(pbTinySource.Image, layer, mt);
                 ImageInfoRefresh();
             }
         }
@@ -329,7 +322,7 @@ namespace VitalPixels
             savefiledialog1.Title = "Select Layers";
             if (savefiledialog1.ShowDialog() == DialogResult.OK)
             {
-                newpic.Save(savefiledialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                newpic.Save(savefiledialog1.FileName, FilterImage.FormatOf(savefiledialog1.FileName));
                 FImageSource MDIChild = new FImageSource(savefiledialog1.FileName, this);
                 MDIChild.MdiParent = this;
                 MDIChild.Text = "file:\\\\" + savefiledialog1.FileName;

@@ -36,8 +36,11 @@ namespace VitalPixels
             e.Graphics.DrawRectangle(Pens.Gray, 20, 20, 512, 512);
             e.Graphics.DrawRectangle(Pens.Gray, 20, 550, 512, 512);
             StringFormat sf = new StringFormat(StringFormatFlags.DirectionVertical);
+            font.Dispose();
             font = new Font(Res.GetString(Res.Loaded), 8, FontStyle.Bold);
             e.Graphics.DrawString(((FImageSource)ActiveMdiChild).Text + System.Environment.NewLine + Res.GetString(Res.Property), font, Brushes.Gray, 750, 20, sf);
+            font.Dispose();
+            sf.Dispose();
         }
         private void mnuCodeEdge_Click(object sender, EventArgs e)
         {
@@ -117,8 +120,8 @@ namespace VitalPixels
         {
             // Code children save through their own handler. Image sources are saved as PNG under
             // the chosen name.
-            if (ActiveMdiChild.Tag.ToString() != Res.GetString(Res.ImageSource)) ((FCodeChild)ActiveMdiChild).mnuSaveToolStrip_Click(sender, e);
-            if (ActiveMdiChild.Tag.ToString() == Res.GetString(Res.ImageSource))
+            if (ActiveMdiChild is FCodeChild) ((FCodeChild)ActiveMdiChild).mnuSaveToolStrip_Click(sender, e);
+            if (ActiveMdiChild is FImageSource)
             {
                 SaveFileDialog sf = new SaveFileDialog();
                 sf.Filter = Res.GetString(Res.VitalPixelsImage);
@@ -132,7 +135,7 @@ namespace VitalPixels
 
         private void mnuCompileCode_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() == Res.GetString(Res.ImageSource)) return;
+            if (!(ActiveMdiChild is FCodeChild)) return;
             ((FCodeChild)ActiveMdiChild).txMessage.Text = Res.GetString(Res.StartCompile);
             // The code is saved before compiling, so the file at CodeFilePath matches the text
             // being compiled.
@@ -183,6 +186,7 @@ namespace VitalPixels
             string sPath;
             System.Diagnostics.Stopwatch sw;
             Compiler cp;
+            if (!(ActiveMdiChild is FCodeChild || ActiveMdiChild is FImageSource)) return;
             if (ActiveMdiChild.Tag.ToString() != Res.GetString(Res.ImageSource))
             {
                 ((FCodeChild)ActiveMdiChild).txMessage.Text = Res.GetString(Res.StartCheckCode);
@@ -211,8 +215,8 @@ namespace VitalPixels
             }
             file = "";
             imgout = null;
-            sPath = ((FCodeChild)ActiveMdiChild).CodeFilePath;
-            fi = new FileInfo(((FCodeChild)ActiveMdiChild).CodeFilePath);
+            sPath = ActiveMdiChild.Tag.ToString() != Res.GetString(Res.ImageSource) ? ((FCodeChild)ActiveMdiChild).CodeFilePath : null;
+            if (sPath != null) fi = new FileInfo(sPath);
             // The stopwatch covers only the RunCodeLabProgram call, so _RunTime in milliseconds
             // excludes compile time.
             sw = new System.Diagnostics.Stopwatch();
@@ -222,7 +226,7 @@ namespace VitalPixels
             else
                 imgout = cp.RunCodeLabProgram(Application.StartupPath + Res.GetString(Res.TestExe), pbTinySource.Image, ref txt, ref file);
             sw.Stop();
-            ((FCodeChild)ActiveMdiChild).timer.Enabled = true;
+            if (ActiveMdiChild.Tag.ToString() != Res.GetString(Res.ImageSource)) ((FCodeChild)ActiveMdiChild).timer.Enabled = true;
             System.Drawing.Color col;
             if (imgout == null) col = System.Drawing.Color.Red;
             else col = System.Drawing.Color.Green;
@@ -255,12 +259,13 @@ namespace VitalPixels
             else
             {
                 ((FImageSource)ActiveMdiChild).pbOutput.Image = imgout;
+                ((FImageSource)ActiveMdiChild).SetInfo();
             }
         }
 
         private void mnuBuildCode_Click(object sender, EventArgs e)
         {
-            if (ActiveMdiChild.Tag.ToString() == Res.GetString(Res.ImageSource)) return;
+            if (!(ActiveMdiChild is FCodeChild)) return;
             // The code is saved first so the plug-in is built from the stored file.
             mnuSaveCode_Click(sender, e);
             StringBuilder sb = new StringBuilder();
@@ -287,7 +292,8 @@ namespace VitalPixels
                 }
                 else
                 {
-                    cplr = cp.CompileFullCode(ref sz, Application.StartupPath + Res.GetString(Res.PluginDir) + fbp.txTitle.Text, fbp.txDescription.Text, fbp.txDescription.Text, fbp.txProduct.Text, fbp.txVersion.Text);
+                    sz.Append(sb);
+                    cplr = cp.CompileFullCode(ref sz, Application.StartupPath + Res.GetString(Res.PluginDir) + fbp.txTitle.Text, fbp.txTitle.Text, fbp.txDescription.Text, fbp.txProduct.Text, fbp.txVersion.Text);
                 }
                 // As in compiling, a true result carries error text in sz.
                 if (cplr)
@@ -336,11 +342,10 @@ namespace VitalPixels
             {
                 UpdateVP.FUpdate fup = new UpdateVP.FUpdate(Application.ProductVersion);
                 string ver = fup.CheckUpdate();
-                // An empty version string from the update check ends Load at this point.
-                if (ver == "") return;
-                // Any version string that differs from the running one counts as new. No ordering
-                // comparison is made.
-                if (ver != Application.ProductVersion)
+                // An empty version string from the update check asks nothing. Any other version
+                // string that differs from the running one counts as new. No ordering comparison
+                // is made.
+                if (ver != "" && ver != Application.ProductVersion)
                 {
                     DialogResult dr = MessageBox.Show(Res.GetString(Res.MessageThereIsNewVersion) + Application.ProductVersion + Res.GetString(Res.MessageToNew) + System.Environment.NewLine + Res.GetString(Res.MessageNewChange) + ver + Res.GetString(Res.MessageDownload), Res.GetString(Res.conf), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dr == DialogResult.Yes)

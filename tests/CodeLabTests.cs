@@ -85,6 +85,11 @@ namespace VitalPixels.Tests
                 ImageProperty figures = (ImageProperty)Ui.Get<PropertyGrid>(main, "propertyGridMain").SelectedObject;
                 Assert.Equal("42", figures._MyProperty);
                 Assert.Equal("Edges", ImageProperty.MyCustomName);
+                // With the image window active, the program runs on it and shows its output there.
+                FImageSource image = main.MdiChildren.OfType<FImageSource>().Single();
+                image.Activate();
+                Ui.Call(main, "mnuTestCode_Click", null, EventArgs.Empty);
+                Assert.Equal(3, image.pbOutput.Image.Height);
                 // The test host's StartupPath is the SDK's test host folder: the program is removed.
                 File.Delete(Path.Combine(Application.StartupPath, "TestApp.exe"));
             }

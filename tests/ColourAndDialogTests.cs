@@ -51,8 +51,8 @@ namespace VitalPixels.Tests
             Assert.Equal("vp.png", samples.FileName);
         }
 
-        // No version.txt: Load ends before it hooks Idle (raised by hand). Another version
-        // asks; a timer closes the question (not Yes).
+        // No version.txt or the same version asks nothing; another version asks, and a timer
+        // closes the question (not Yes). Load hooks Idle (raised by hand) in each case.
         [Theory]
         [InlineData(null)]
         [InlineData("same")]
@@ -82,7 +82,7 @@ namespace VitalPixels.Tests
                 save.Enabled = false;
                 Application.RaiseIdle(EventArgs.Empty);
                 Assert.Equal(version == "9.9", asked);
-                Assert.Equal(version != null, save.Enabled);
+                Assert.True(save.Enabled);
             }
         }
     }

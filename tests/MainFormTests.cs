@@ -96,6 +96,60 @@ namespace VitalPixels.Tests
             }
         }
 
+        // The welcome screen, then no window: items for image or code windows do nothing.
+        [Fact]
+        public void WindowItemsDoNothingWithoutAnImageOrCodeWindow()
+        {
+            Settings.Default.StartupReopen = false;
+            string[] items = { "showGridToolStripMenuItem_CheckedChanged", "showRulersToolStripMenuItem_CheckedChanged", "pasteToolStripMenuItem_Click",
+                "copyToolStripMenuItem_Click", "undoToolStripMenuItem_Click", "saveToolStripMenuItem_Click", "mnuTestCode_Click", "closeAllToolStripMenuItem1_Click" };
+            using (MDIMainForm main = Start())
+            using (Ui.Answer(null))
+                for (int pass = 0; pass < 2; pass++)
+                {
+                    if (pass == 1) main.MdiChildren.Single().Close();
+                    foreach (string item in items) Ui.Call(main, item, null, EventArgs.Empty);
+                }
+        }
+
+        [Fact]
+        public void SaveAsWritesTheFormatOfTheNamesExtension()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "vp-save.bmp");
+            File.Delete(file);
+            using (MDIMainForm main = Start())
+            using (Ui.Answer(file))
+            {
+                main.OpenFile(Png("vp-save.png", Color.Red), false);
+                Ui.Call(main, "saveToolStripMenuItem_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("BM", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(file), 0, 2));
+        }
+
+        [Fact]
+        public void ElementPropertiesAreSavedOneALineAndReadBackWithoutWriting()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "vp-element.vce");
+            File.Delete(file);
+            using (MDIMainForm main = Start())
+            using (Ui.Answer(file))
+            {
+                main.OpenFile(Png("vp-element.png", Color.Red), false);
+                VPFilter.ImageProperty element = (VPFilter.ImageProperty)Ui.Get<PropertyGrid>(main, "propertyGridMain").SelectedObject;
+                element._SNR = 2.5;
+                element._MyProperty = "a";
+                Ui.Call(main, "SaveAsCE");
+                string saved = File.ReadAllText(file);
+                Assert.Contains(Environment.NewLine + "% [_MyProperty] = a;" + Environment.NewLine, saved);
+                element._SNR = 0;
+                element._MyProperty = null;
+                Ui.Call(main, "OpenCE");
+                Assert.Equal(2.5, element._SNR);
+                Assert.Equal("a", element._MyProperty);
+                Assert.Equal(saved, File.ReadAllText(file));
+            }
+        }
+
         [Fact]
         public void PrintPageDrawsTheInputAndBothFrames()
         {
