@@ -37,11 +37,11 @@ namespace VitalPixels
         {
             if (!(ActiveMdiChild is FCodeChild)) return;
             string s = ((FCodeChild)ActiveMdiChild).fctb1.SelectedText;
-            if (ca170a96e4ddf2e6a9e8835c5eb439521 == null)
-                ca170a96e4ddf2e6a9e8835c5eb439521 = new FFind((FCodeChild)ActiveMdiChild, s);
+            if (findDialog == null)
+                findDialog = new FFind((FCodeChild)ActiveMdiChild, s);
             if (s.Length > 0)
-                ca170a96e4ddf2e6a9e8835c5eb439521.textBoxStringToFind.Text = ((FCodeChild)ActiveMdiChild).fctb1.SelectedText;
-            DialogResult result = ca170a96e4ddf2e6a9e8835c5eb439521.ShowDialog();
+                findDialog.textBoxStringToFind.Text = ((FCodeChild)ActiveMdiChild).fctb1.SelectedText;
+            DialogResult result = findDialog.ShowDialog();
         }
 
         private void goToToolStripMenuItem_Click(object sender, EventArgs e)
@@ -73,8 +73,8 @@ namespace VitalPixels
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.ce64c31a9d9046ecab3df0ca9caa96ca8 != null)
-                this.ce64c31a9d9046ecab3df0ca9caa96ca8.Close();
+            if (this.activeCodeChild != null)
+                this.activeCodeChild.Close();
         }
 
         // CLEANS up MDI child
@@ -333,16 +333,16 @@ namespace VitalPixels
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (cc38826190d2d94b5c7d65d7e5882f62e != null))
+            if (disposing && (components != null))
             {
-                cc38826190d2d94b5c7d65d7e5882f62e.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
-            this.cc38826190d2d94b5c7d65d7e5882f62e = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             this.menuStrip1 = new MenuStrip();
             this.toolStrip1 = new ToolStrip();
             this.toolPlugIns = new ToolStrip();
@@ -524,12 +524,12 @@ namespace VitalPixels
             this.Text = "VitalPixels";
             this.Load += new System.EventHandler(this.MDIMainForm_Load);
             this.FormClosing += new FormClosingEventHandler(this.MDIMainForm_FormClosing);
-            this.MdiChildActivate += (s, e) => this.ce64c31a9d9046ecab3df0ca9caa96ca8 = ActiveMdiChild as FCodeChild;
+            this.MdiChildActivate += (s, e) => this.activeCodeChild = ActiveMdiChild as FCodeChild;
         }
 
-        private System.ComponentModel.IContainer cc38826190d2d94b5c7d65d7e5882f62e;
-        private FFind ca170a96e4ddf2e6a9e8835c5eb439521;
-        private Form ce64c31a9d9046ecab3df0ca9caa96ca8;
+        private System.ComponentModel.IContainer components;
+        private FFind findDialog;
+        private Form activeCodeChild;
         private MenuStrip menuStrip1;
         private ToolStrip toolStrip1, toolPlugIns;
         private StatusStrip statusStrip1;
