@@ -481,7 +481,7 @@ namespace VitalPixels
             }
         }
 
-        private void MDIMainForm_MouseClick(object sender, CancelEventArgs e)
+        private void fileDropDown_Opening(object sender, CancelEventArgs e)
         {
             try
             {

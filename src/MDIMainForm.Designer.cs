@@ -17,7 +17,7 @@ namespace VitalPixels
     public partial class MDIMainForm
     {
 
-        private void undoTolStripMenuItem_Click(object sender, EventArgs e)
+        private void redoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (ActiveMdiChild is FCodeChild)
             {
@@ -92,7 +92,7 @@ namespace VitalPixels
             MessageBox.Show(i.ToString() + " windows closed", "Windows", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        private void toolStripMenuItem15a_Click(object sender, EventArgs e)
+        private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             UpdateVP.FUpdate oupdate = new UpdateVP.FUpdate(System.Windows.Forms.Application.ProductVersion.ToString());
             DialogResult result147 = oupdate.ShowDialog(); 
@@ -277,7 +277,7 @@ namespace VitalPixels
             }
         }
 
-        private void u16bbm555ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void activateImageToolStripMenuItem_Click(object sender, EventArgs e)
         {
             foreach (Form ocandidate in this.MdiChildren)
             {
@@ -371,12 +371,12 @@ namespace VitalPixels
                 this.openSampleImageToolStripMenuItem, this.newToolStripMenuItem1, this.recentFilesToolStripMenuItem, new ToolStripSeparator(), this.saveToolStripMenuItem,
                 this.mnuImageSave, this.openToolStripMenuItem, this.saveAsToolStripMenuItem, new ToolStripSeparator(), this.printToolStripMenuItem,
                 new ToolStripSeparator(), this.closeToolStripMenuItem, this.closeToolStripMenuItem1);
-            this.fileToolStripMenuItem.DropDown.Opening += new System.ComponentModel.CancelEventHandler(this.MDIMainForm_MouseClick);
+            this.fileToolStripMenuItem.DropDown.Opening += new System.ComponentModel.CancelEventHandler(this.fileDropDown_Opening);
             // 
             // Edit
             // 
             this.undoToolStripMenuItem = new ToolStripMenuItem("&Undo", null, this.undoToolStripMenuItem_Click);
-            this.undoTolStripMenuItem = new ToolStripMenuItem("&Redo", null, this.undoTolStripMenuItem_Click);
+            this.redoToolStripMenuItem = new ToolStripMenuItem("&Redo", null, this.redoToolStripMenuItem_Click);
             this.cutToolStripMenuItem = new ToolStripMenuItem("Cu&t", null, this.cutToolStripMenuItem_Click);
             this.copyToolStripMenuItem = new ToolStripMenuItem("&Copy", null, this.copyToolStripMenuItem_Click);
             this.pasteToolStripMenuItem = new ToolStripMenuItem("&Paste", null, this.pasteToolStripMenuItem_Click);
@@ -384,7 +384,7 @@ namespace VitalPixels
             this.findToolStripMenuItem = new ToolStripMenuItem("&Find...", null, this.findToolStripMenuItem_Click);
             this.goToToolStripMenuItem = new ToolStripMenuItem("&Go to line...", null, this.goToToolStripMenuItem_Click);
             this.clearBookmarkToolStripMenuItem = new ToolStripMenuItem("Clear &bookmarks", null, this.clearBookmarkToolStripMenuItem_Click);
-            this.editToolStripMenuItem = new ToolStripMenuItem("&Edit", null, this.undoToolStripMenuItem, this.undoTolStripMenuItem, new ToolStripSeparator(),
+            this.editToolStripMenuItem = new ToolStripMenuItem("&Edit", null, this.undoToolStripMenuItem, this.redoToolStripMenuItem, new ToolStripSeparator(),
                 this.cutToolStripMenuItem, this.copyToolStripMenuItem, this.pasteToolStripMenuItem, this.selectAllToolStripMenuItem, new ToolStripSeparator(),
                 this.findToolStripMenuItem, this.goToToolStripMenuItem, this.clearBookmarkToolStripMenuItem);
             // 
@@ -425,7 +425,7 @@ namespace VitalPixels
             this.convertToolStripMenuItem = new ToolStripMenuItem("&Convert to", null, new ToolStripMenuItem("16 bpp ARGB 1555", null, this.ConvertTo16555),
                 new ToolStripMenuItem("24 bpp RGB", null, this.ConvertTo24), new ToolStripMenuItem("32 bpp RGB", null, this.ConvertTo32));
             this.screengrabToolStripMenuItem = new ToolStripMenuItem("&Screen grab...", null, this.screengrabToolStripMenuItem_Click);
-            this.mnuItem = new ToolStripMenuItem("&Image", null, this.mnuCodeEdge, this.mnuCodeAddNoise, this.mnuMosiac, this.mnuCodeBlur,
+            this.mnuImage = new ToolStripMenuItem("&Image", null, this.mnuCodeEdge, this.mnuCodeAddNoise, this.mnuMosiac, this.mnuCodeBlur,
                 this.mixToolStripMenuItem, this.convertToolStripMenuItem, new ToolStripSeparator(), this.screengrabToolStripMenuItem);
             // 
             // Code
@@ -444,7 +444,7 @@ namespace VitalPixels
             // 
             this.LoadPlugInToolStripMenuItem = new ToolStripMenuItem("&Manage plug-ins...", null, this.LoadPlugInToolStripMenuItem_Click);
             this.pluginsToolStripMenuItem = new ToolStripMenuItem("&Plug-ins");
-            this.pluginsToolStripMenuItem.DropDownOpening += (s, e) => ReloadPLugin();
+            this.pluginsToolStripMenuItem.DropDownOpening += (s, e) => ReloadPlugin();
             // 
             // Tools
             // 
@@ -460,25 +460,25 @@ namespace VitalPixels
             // 
             // Window
             // 
-            this.u16bbm555ToolStripMenuItem = new ToolStripMenuItem("Activate &image", null, this.u16bbm555ToolStripMenuItem_Click);
+            this.activateImageToolStripMenuItem = new ToolStripMenuItem("Activate &image", null, this.activateImageToolStripMenuItem_Click);
             this.closeAllToolStripMenuItem1 = new ToolStripMenuItem("&Close all code windows", null, this.closeAllToolStripMenuItem1_Click);
-            this.windowToolStripMenuItem = new ToolStripMenuItem("&Window", null, this.u16bbm555ToolStripMenuItem, this.closeAllToolStripMenuItem1);
+            this.windowToolStripMenuItem = new ToolStripMenuItem("&Window", null, this.activateImageToolStripMenuItem, this.closeAllToolStripMenuItem1);
             // 
             // Help
             // 
             this.aboutToolStripMenuItem = new ToolStripMenuItem("&About...", null, this.aboutToolStripMenuItem_Click);
             this.aboutToolStripMenuItem2 = new ToolStripMenuItem("&Splash", null, this.aboutToolStripMenuItem2_Click);
-            this.toolStripMenuItem15a = new ToolStripMenuItem("Check for &updates...", null, this.toolStripMenuItem15a_Click);
+            this.checkForUpdatesToolStripMenuItem = new ToolStripMenuItem("Check for &updates...", null, this.checkForUpdatesToolStripMenuItem_Click);
             this.yourCommentsToolStripMenuItem = new ToolStripMenuItem("Your &comments...", null, this.yourCommentsToolStripMenuItem_Click);
             this.newPluginFrameworkToolStripMenuItem = new ToolStripMenuItem("&Plug-in framework FAQ...", null, this.newPluginFrameworkToolStripMenuItem_Click);
             this.donationToolStripMenuItem = new ToolStripMenuItem("&Donation...", null, this.donationToolStripMenuItem_Click);
-            this.helpToolStripMenuItem = new ToolStripMenuItem("&Help", null, this.aboutToolStripMenuItem, this.aboutToolStripMenuItem2, this.toolStripMenuItem15a,
+            this.helpToolStripMenuItem = new ToolStripMenuItem("&Help", null, this.aboutToolStripMenuItem, this.aboutToolStripMenuItem2, this.checkForUpdatesToolStripMenuItem,
                 this.yourCommentsToolStripMenuItem, this.newPluginFrameworkToolStripMenuItem, this.donationToolStripMenuItem);
             // 
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.fileToolStripMenuItem, this.editToolStripMenuItem, this.viewToolStripMenuItem,
-                this.mnuItem, this.codeToolStripMenuItem, this.pluginsToolStripMenuItem, this.toolsToolStripMenuItem, this.windowToolStripMenuItem, this.helpToolStripMenuItem });
+                this.mnuImage, this.codeToolStripMenuItem, this.pluginsToolStripMenuItem, this.toolsToolStripMenuItem, this.windowToolStripMenuItem, this.helpToolStripMenuItem });
             this.menuStrip1.MdiWindowListItem = this.windowToolStripMenuItem;
             // 
             // toolStrip1
@@ -540,19 +540,19 @@ namespace VitalPixels
         private ToolStripMenuItem fileToolStripMenuItem, newToolStripMenuItem, openFileToolStripMenuItem, openInputToolStripMenuItem, openSampleImageToolStripMenuItem,
             newToolStripMenuItem1, recentFilesToolStripMenuItem, saveToolStripMenuItem, mnuImageSave, openToolStripMenuItem, saveAsToolStripMenuItem,
             printToolStripMenuItem, closeToolStripMenuItem, closeToolStripMenuItem1;
-        private ToolStripMenuItem editToolStripMenuItem, undoToolStripMenuItem, undoTolStripMenuItem, cutToolStripMenuItem, copyToolStripMenuItem,
+        private ToolStripMenuItem editToolStripMenuItem, undoToolStripMenuItem, redoToolStripMenuItem, cutToolStripMenuItem, copyToolStripMenuItem,
             pasteToolStripMenuItem, selectAllToolStripMenuItem, findToolStripMenuItem, goToToolStripMenuItem, clearBookmarkToolStripMenuItem;
         private ToolStripMenuItem viewToolStripMenuItem, outputWindowToolStripMenuItem, propertiesWindowToolStripMenuItem, previewWindowToolStripMenuItem,
             messagesWindowToolStripMenuItem, sourceWindowToolStripMenuItem, splitVerticalToolStripMenuItem, showGridToolStripMenuItem,
             showRulersToolStripMenuItem, originalImageToolStripMenuItem, showColorLabToolStripMenuItem;
-        private ToolStripMenuItem mnuItem, mnuCodeEdge, mnuCodeAddNoise, mnuMosiac, mnuCodeBlur, mixToolStripMenuItem, convertToolStripMenuItem, screengrabToolStripMenuItem;
+        private ToolStripMenuItem mnuImage, mnuCodeEdge, mnuCodeAddNoise, mnuMosiac, mnuCodeBlur, mixToolStripMenuItem, convertToolStripMenuItem, screengrabToolStripMenuItem;
         private ToolStripMenuItem codeToolStripMenuItem, mnuSaveCode, mnuCompileCode, mnuTestCode, mnuBuildCode, abortToolStripMenuItem,
             optionsToolStripMenuItem, matlabSettingsToolStripMenuItem;
         private ToolStripMenuItem pluginsToolStripMenuItem, LoadPlugInToolStripMenuItem;
         private ToolStripMenuItem toolsToolStripMenuItem, mnuToolColorLab, mnuAllColor, mnuToolChart, toolStripMenuItem13, plugInsToolStripMenuItem,
             plugInsToolStripMenuItem1, settingsToolStripMenuItem;
-        private ToolStripMenuItem windowToolStripMenuItem, u16bbm555ToolStripMenuItem, closeAllToolStripMenuItem1;
-        private ToolStripMenuItem helpToolStripMenuItem, aboutToolStripMenuItem, aboutToolStripMenuItem2, toolStripMenuItem15a, yourCommentsToolStripMenuItem,
+        private ToolStripMenuItem windowToolStripMenuItem, activateImageToolStripMenuItem, closeAllToolStripMenuItem1;
+        private ToolStripMenuItem helpToolStripMenuItem, aboutToolStripMenuItem, aboutToolStripMenuItem2, checkForUpdatesToolStripMenuItem, yourCommentsToolStripMenuItem,
             newPluginFrameworkToolStripMenuItem, donationToolStripMenuItem;
         private ToolStripButton toolOpen, toolSave, toolStripButton4, saveAsToolStripButton, toolNo_Preview, toolPlugins;
         private ToolStripDropDownButton toolCompile, toolPreview, toolAbort;

@@ -322,7 +322,7 @@ namespace VitalPixels
             // Plug-ins are loaded before any file is opened, so the plug-in menus exist when the
             // first child appears.
             LoadPlugin();
-            ReloadPLugin();
+            ReloadPlugin();
             // Open last enable
             if (Properties.Settings.Default.StartupReopen && File.Exists(Properties.Settings.Default.LastFile))
             {
@@ -370,7 +370,7 @@ namespace VitalPixels
                         if (ActiveMdiChild.Tag.ToString() != Res.GetString(Res.ChildFrame))
                         {
                             mnuImageSave.Enabled = true;
-                            foreach (ToolStripItem ts in mnuItem.DropDownItems) ts.Enabled = true;
+                            foreach (ToolStripItem ts in mnuImage.DropDownItems) ts.Enabled = true;
                         }
                         else
                         {
@@ -433,7 +433,7 @@ namespace VitalPixels
                 source.SetupRulers();
                 pbTinySource.Image = source.pbInput.Image;
                 propertyGridMain.SelectedObject = source.displayImages;
-                ReloadPLugin();
+                ReloadPlugin();
             }
             if (remember)
             {
@@ -476,15 +476,15 @@ namespace VitalPixels
             foreach (Form child in MdiChildren.OfType<FImageSource>()) child.Close();
             pbTinySource.Image = null;
             propertyGridMain.SelectedObject = null;
-            ReloadPLugin();
+            ReloadPlugin();
         }
         private void DropDownMenuDisable()
         {
             mnuImageSave.Enabled = false;
-            foreach (ToolStripItem ts in mnuItem.DropDownItems) ts.Enabled = false;
+            foreach (ToolStripItem ts in mnuImage.DropDownItems) ts.Enabled = false;
         }
         // Plug-in entries (the items that carry a Tag) run only when an image is loaded.
-        private void ReloadPLugin()
+        private void ReloadPlugin()
         {
             foreach (ToolStripItem item in pluginsToolStripMenuItem.DropDownItems)
                 if (item.Tag != null) item.Enabled = pbTinySource.Image != null;

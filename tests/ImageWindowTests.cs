@@ -38,7 +38,7 @@ namespace VitalPixels.Tests
             {
                 main.OpenFile(MainFormTests.Png("vp-close.png", Color.Red), false);
                 main.new_Click(null, EventArgs.Empty);
-                Ui.Call(main, "u16bbm555ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Ui.Call(main, "activateImageToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.IsType<FImageSource>(main.ActiveMdiChild);
                 Ui.Call(main, "MenuClose");
                 Assert.Null(Ui.Get<PictureBox>(main, "pbTinySource").Image);
