@@ -41,7 +41,7 @@ namespace VitalPixels
                 findDialog = new FFind((FCodeChild)ActiveMdiChild, s);
             if (s.Length > 0)
                 findDialog.textBoxStringToFind.Text = ((FCodeChild)ActiveMdiChild).fctb1.SelectedText;
-            DialogResult result = findDialog.ShowDialog();
+            findDialog.ShowDialog();
         }
 
         private void goToToolStripMenuItem_Click(object sender, EventArgs e)
@@ -94,14 +94,14 @@ namespace VitalPixels
 
         private void checkForUpdatesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            UpdateVP.FUpdate oupdate = new UpdateVP.FUpdate(System.Windows.Forms.Application.ProductVersion.ToString());
-            DialogResult result147 = oupdate.ShowDialog(); 
+            UpdateVP.FUpdate oupdate = new UpdateVP.FUpdate(Application.ProductVersion);
+            oupdate.ShowDialog();
         }
 
         private void matlabSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FMatlabSettings fMatlabSettings = new FMatlabSettings();
-            DialogResult result = fMatlabSettings.ShowDialog();
+            fMatlabSettings.ShowDialog();
         }
 
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -154,7 +154,7 @@ namespace VitalPixels
                 sFileContents = sFileContents + Environment.NewLine + "% #END OF PARAMETER";
                 sFileContents = sFileContents + Environment.NewLine + "% #END OF FILE";
             File.WriteAllText(sfd.FileName, sFileContents);
-            DialogResult r = MessageBox.Show("File written to disk.", "Parameters saved", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("File written to disk.", "Parameters saved", MessageBoxButtons.OK, MessageBoxIcon.Information);
            
             return;
         }
@@ -211,7 +211,7 @@ namespace VitalPixels
                 }
             }
             propertyGridMain.Refresh();
-            DialogResult r = MessageBox.Show("File read from disk.", "Parameters loaded", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show("File read from disk.", "Parameters loaded", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
             return;
         }
@@ -248,7 +248,6 @@ namespace VitalPixels
 
             FilterImage.MixType mt = FilterImage.MixType.origin;
             string s = ((ToolStripMenuItem)sender).Text;
-            mt = FilterImage.MixType.origin;
             if (s.ToUpper().Contains("WHITE"))
                 mt = FilterImage.MixType.white;
             if (s.ToUpper().Contains("BLACK"))

@@ -85,7 +85,7 @@ namespace VitalPixels
                 // missing directory.
                 if (!Directory.Exists(applicationPath + "\\Plug-Ins\\"))
                 {
-                    DirectoryInfo pluginfolder = Directory.CreateDirectory(applicationPath + "\\Plug-Ins\\");
+                    Directory.CreateDirectory(applicationPath + "\\Plug-Ins\\");
                 }
                 
 
@@ -110,7 +110,6 @@ namespace VitalPixels
                         ico = Icon.ExtractAssociatedIcon(pluginfile);
 
                     ToolStripMenuItem pluginMenu = new ToolStripMenuItem();
-                    string extFile = Path.GetExtension(pluginfile);
 
                     FileVersionInfo fileinfo = FileVersionInfo.GetVersionInfo(pluginfile) ;
 
@@ -156,7 +155,7 @@ namespace VitalPixels
             }
             catch
             {
-                DialogResult results = MessageBox.Show("Error loading plugin");
+                MessageBox.Show("Error loading plugin");
             }
         }
 
@@ -178,7 +177,7 @@ namespace VitalPixels
             {
                 string Error = null;
 
-                Stopwatch stopWatch = new System.Diagnostics.Stopwatch();
+                Stopwatch stopWatch = new Stopwatch();
 
                 stopWatch.Start();
 
@@ -187,7 +186,7 @@ namespace VitalPixels
                 
                     if (Error.Length>0)
                     {
-                    DialogResult result = MessageBox.Show(Error);
+                    MessageBox.Show(Error);
                     }
 
                 
@@ -220,7 +219,7 @@ namespace VitalPixels
         {
             FPlugins pg = new FPlugins();
 
-            DialogResult ret = pg.ShowDialog();
+            pg.ShowDialog();
 
             LoadPlugin();
         }
@@ -329,7 +328,7 @@ namespace VitalPixels
         {
             FAbout fa = new FAbout();
 
-            DialogResult fd = fa.ShowDialog();
+            fa.ShowDialog();
         }
 
         private void yourCommentsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -456,7 +455,7 @@ namespace VitalPixels
 
             FShowImage showimg = new FShowImage(pbTinySource.Image);
 
-            DialogResult dr = showimg.ShowDialog();
+            showimg.ShowDialog();
         }
 
         private void OpenInputFile(object sender, EventArgs e)
@@ -514,7 +513,7 @@ namespace VitalPixels
 
             FShowImage showimg = new FShowImage(pbTinySource.Image);
 
-            DialogResult dr = showimg.ShowDialog();
+            showimg.ShowDialog();
         }
         
         private void showColorLabToolStripMenuItem_Click(object sender, EventArgs e)
@@ -523,7 +522,7 @@ namespace VitalPixels
             {
                 FColorLab colorLab = new FColorLab(pbTinySource.Image, true);
 
-                DialogResult dr = colorLab.ShowDialog();
+                colorLab.ShowDialog();
             }
         }
 
@@ -566,7 +565,7 @@ namespace VitalPixels
         {
             FDonate forms = new FDonate();
 
-            DialogResult Res = forms.ShowDialog();
+            forms.ShowDialog();
         }
 
         private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
@@ -605,8 +604,7 @@ namespace VitalPixels
         {
             if (ActiveMdiChild is FImageSource)
             {
-                Image imgCpy = ((FImageSource)ActiveMdiChild).pbInput.Image;
-                Clipboard.SetImage(imgCpy);
+                Clipboard.SetImage(((FImageSource)ActiveMdiChild).pbInput.Image);
 
 
                 return;

@@ -53,7 +53,7 @@ namespace VitalPixels
             if (img != null) pbTinySource.Image = ((FImageSource)ActiveMdiChild).pbInput.Image = img;
             else
             {
-                DialogResult dr = MessageBox.Show(Res.GetString(Res.CantFindEdges));
+                MessageBox.Show(Res.GetString(Res.CantFindEdges));
             }
             ImageInfoRefresh();
         }
@@ -112,7 +112,7 @@ namespace VitalPixels
         {
             // Unlike the colour tools, the chart opens even when the thumbnail is null.
             FChart chart = new FChart(pbTinySource.Image);
-            DialogResult dr = chart.ShowDialog();
+            chart.ShowDialog();
         }
 
         #region CodeLab
@@ -142,7 +142,6 @@ namespace VitalPixels
             mnuSaveCode_Click(sender, e);
             ((FCodeChild)ActiveMdiChild).SetMessage(Res.GetString(Res.Compiling), System.Drawing.Color.Black, true);
             StringBuilder sb = new StringBuilder(((FCodeChild)ActiveMdiChild).fctb1.Text);
-            StringBuilder ss = new StringBuilder();
             Compiler cp = new Compiler(sb, Properties.Settings.Default.MatLabImportFile);
             StringBuilder sz = new StringBuilder();
             System.Drawing.Color co = new System.Drawing.Color();
@@ -159,7 +158,6 @@ namespace VitalPixels
             }
             else
             {
-                string sPath = ((FCodeChild)ActiveMdiChild).CodeFilePath;
                 if (Properties.Settings.Default.MatLabImportFile)
                 {
                     // Each Insert puts its line at position 0, so the last inserted line ends up
@@ -179,11 +177,9 @@ namespace VitalPixels
         }
         private void mnuTestCode_Click(object sender, EventArgs e)
         {
-            FileInfo fi;
             string file = "";
             string txt = null;
             System.Drawing.Image imgout;
-            string sPath;
             System.Diagnostics.Stopwatch sw;
             Compiler cp;
             if (!(ActiveMdiChild is FCodeChild || ActiveMdiChild is FImageSource)) return;
@@ -213,18 +209,11 @@ namespace VitalPixels
                 ((FCodeChild)ActiveMdiChild).SetMessage(Res.GetString(Res.MessageSelectImage), System.Drawing.Color.Red, true);
                 return;
             }
-            file = "";
-            imgout = null;
-            sPath = ActiveMdiChild.Tag.ToString() != Res.GetString(Res.ImageSource) ? ((FCodeChild)ActiveMdiChild).CodeFilePath : null;
-            if (sPath != null) fi = new FileInfo(sPath);
             // The stopwatch covers only the RunCodeLabProgram call, so _RunTime in milliseconds
             // excludes compile time.
             sw = new System.Diagnostics.Stopwatch();
             sw.Start();
-            if (ActiveMdiChild.Tag.ToString() == Res.GetString(Res.CompileSource))
-                imgout = cp.RunCodeLabProgram(Application.StartupPath + Res.GetString(Res.TestExe), pbTinySource.Image, ref txt, ref file);
-            else
-                imgout = cp.RunCodeLabProgram(Application.StartupPath + Res.GetString(Res.TestExe), pbTinySource.Image, ref txt, ref file);
+            imgout = cp.RunCodeLabProgram(Application.StartupPath + Res.GetString(Res.TestExe), pbTinySource.Image, ref txt, ref file);
             sw.Stop();
             if (ActiveMdiChild.Tag.ToString() != Res.GetString(Res.ImageSource)) ((FCodeChild)ActiveMdiChild).timer.Enabled = true;
             System.Drawing.Color col;
@@ -232,9 +221,8 @@ namespace VitalPixels
             else col = System.Drawing.Color.Green;
             if (ActiveMdiChild.Tag.ToString() != Res.GetString(Res.ImageSource))
             {
-                ((FCodeChild)ActiveMdiChild).SetMessage(txt.ToString(), col, true);
-                if (imgout != null) ((FCodeChild)ActiveMdiChild).pbOutput.Image = imgout;
-                else ((FCodeChild)ActiveMdiChild).pbOutput.Image = null;
+                ((FCodeChild)ActiveMdiChild).SetMessage(txt, col, true);
+                ((FCodeChild)ActiveMdiChild).pbOutput.Image = imgout;
                 // SNR, PSNR and colour count compare the thumbnail input with the output just
                 // shown, which may be null when the run failed.
                 ImageProperty.ImageInfoResult iir = ImageProperty.CalculateImageInfo(pbTinySource.Image, ((FCodeChild)ActiveMdiChild).pbOutput.Image, ImageProperty.RGB.RGB);
@@ -277,7 +265,6 @@ namespace VitalPixels
             {
                 StringBuilder sz = new StringBuilder();
                 bool cplr = false;
-                string appPath = ((FCodeChild)ActiveMdiChild).CodeFilePath;
                 string saveapp = Application.StartupPath + Res.GetString(Res.PluginDir) + fbp.txTitle.Text;
                 // The plug-in file name is the plug-in directory plus the title plus the DLL
                 // extension. An existing file is replaced only if the user answers Yes.
@@ -310,7 +297,7 @@ namespace VitalPixels
                     // The plug-in list is reloaded right after a successful build, so the new
                     // plug-in is available without a restart.
                     LoadPlugin();
-                    DialogResult dr = MessageBox.Show(Res.GetString(Res.PluginLoad) + System.Environment.NewLine + Res.GetString(Res.AsPlugin), Res.GetString(Res.Success), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(Res.GetString(Res.PluginLoad) + System.Environment.NewLine + Res.GetString(Res.AsPlugin), Res.GetString(Res.Success), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
         }
