@@ -1,4 +1,4 @@
-// Stand-in for the update server (PLAN section 9): the newest version is the text at the
+// Stand-in for the update server: the newest version is the text at the
 // address in Settings.UpdateUrl, by default a version.txt beside the exe.
 using System;
 using System.Drawing;

@@ -1,4 +1,4 @@
-// Stand-in for the program's hidden resource strings (PLAN section 2). It decodes nothing:
+// Stand-in for the program's hidden resource strings. It decodes nothing:
 // GetString returns the value from the embedded Res.restext, which holds only the values that
 // must agree with other lines of the code, and for every other key the key's own name.
 using System.Collections;

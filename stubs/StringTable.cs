@@ -1,4 +1,4 @@
-// Stand-in for the program's hidden string table (PLAN section 2). It decodes nothing: every
+// Stand-in for the program's hidden string table. It decodes nothing: every
 // string shows as a placeholder made from its id.
 namespace VitalPixels
 {
