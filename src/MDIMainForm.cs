@@ -206,7 +206,7 @@ namespace VitalPixels
             if (propertyGridMain.SelectedObject == null)
             {
                 MessageBox.Show(Res.GetString(Res.MessageSelectImage), Res.GetString(Res.InputError), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                ((FCodeChild)ActiveMdiChild).SetMessage(Res.GetString(Res.MessageSelectImage), System.Drawing.Color.Red, true);
+                if (ActiveMdiChild is FCodeChild) ((FCodeChild)ActiveMdiChild).SetMessage(Res.GetString(Res.MessageSelectImage), System.Drawing.Color.Red, true);
                 return;
             }
             // The stopwatch covers only the RunCodeLabProgram call, so _RunTime in milliseconds

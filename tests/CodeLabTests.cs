@@ -90,6 +90,9 @@ namespace VitalPixels.Tests
                 image.Activate();
                 Ui.Call(main, "mnuTestCode_Click", null, EventArgs.Empty);
                 Assert.Equal(3, image.pbOutput.Image.Height);
+                // An image window without figures in the grid (a screen grab's) only says so.
+                Ui.Get<PropertyGrid>(main, "propertyGridMain").SelectedObject = null;
+                using (Ui.Answer("")) Ui.Call(main, "mnuTestCode_Click", null, EventArgs.Empty);
                 // The test host's StartupPath is the SDK's test host folder: the program is removed.
                 File.Delete(Path.Combine(Application.StartupPath, "TestApp.exe"));
             }
